@@ -23,7 +23,7 @@ public class Menu : UnityEngine.MonoBehaviour
 
 	public UnityEngine.Texture bgQuit;
 
-	private UnityEngine.Texture2D texBG;
+	public UnityEngine.Texture2D texBG;
 
 	public UnityEngine.GUIStyle texQuit;
 
