@@ -87,21 +87,21 @@ public class Menu : UnityEngine.MonoBehaviour
 	public virtual void OnGUI()
 	{
 		// Drawn first so the buttons appear over it; GUI draws in call order.
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float) 0, (float) 0, (float) UnityEngine.Screen.width, (float) UnityEngine.Screen.height), this.texMenu);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), this.texMenu);
 		if (!isQuit)
 		{
 			if (UnityEngine.PlayerPrefs.GetString("MusicOn") == "True")
 			{
 				// Rects are fractions of the screen; on 1280x720 this one sits at 1056,525.6 and
 				// is 166.4x93.6 pixels.
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float) UnityEngine.Screen.width * 0.825f, (float) UnityEngine.Screen.height * 0.73f, (float) UnityEngine.Screen.width * 0.13f, (float) UnityEngine.Screen.height * 0.13f), string.Empty, this.musicOnText))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.825f, UnityEngine.Screen.height * 0.73f, UnityEngine.Screen.width * 0.13f, UnityEngine.Screen.height * 0.13f), string.Empty, this.musicOnText))
 				{
 					UnityEngine.PlayerPrefs.SetString("MusicOn", "False");
 					UnityEngine.PlayerPrefs.Save();
 					this.audio.Stop();
 				}
 			}
-			else if (UnityEngine.GUI.Button(new UnityEngine.Rect((float) UnityEngine.Screen.width * 0.825f, (float) UnityEngine.Screen.height * 0.73f, (float) UnityEngine.Screen.width * 0.13f, (float) UnityEngine.Screen.height * 0.13f), string.Empty, this.musicOffText))
+			else if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.825f, UnityEngine.Screen.height * 0.73f, UnityEngine.Screen.width * 0.13f, UnityEngine.Screen.height * 0.13f), string.Empty, this.musicOffText))
 			{
 				UnityEngine.PlayerPrefs.SetString("MusicOn", "True");
 				UnityEngine.PlayerPrefs.Save();
@@ -109,19 +109,19 @@ public class Menu : UnityEngine.MonoBehaviour
 			}
 			if (UnityEngine.PlayerPrefs.GetString("SoundOn") == "True")
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float) UnityEngine.Screen.width * 0.675f, (float) UnityEngine.Screen.height * 0.73f, (float) UnityEngine.Screen.width * 0.13f, (float) UnityEngine.Screen.height * 0.13f), string.Empty, this.texSoundOn))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.675f, UnityEngine.Screen.height * 0.73f, UnityEngine.Screen.width * 0.13f, UnityEngine.Screen.height * 0.13f), string.Empty, this.texSoundOn))
 				{
 					UnityEngine.PlayerPrefs.SetString("SoundOn", "False");
 					UnityEngine.PlayerPrefs.Save();
 				}
 			}
-			else if (UnityEngine.GUI.Button(new UnityEngine.Rect((float) UnityEngine.Screen.width * 0.675f, (float) UnityEngine.Screen.height * 0.73f, (float) UnityEngine.Screen.width * 0.13f, (float) UnityEngine.Screen.height * 0.13f), string.Empty, this.texSoundOff))
+			else if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.675f, UnityEngine.Screen.height * 0.73f, UnityEngine.Screen.width * 0.13f, UnityEngine.Screen.height * 0.13f), string.Empty, this.texSoundOff))
 			{
 				UnityEngine.PlayerPrefs.SetString("SoundOn", "True");
 				UnityEngine.PlayerPrefs.Save();
 				AdManager.showAdMobAd();
 			}
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect((float) UnityEngine.Screen.width * 0.65f, (float) UnityEngine.Screen.height * 0.52f, (float) UnityEngine.Screen.width * 0.33f, (float) UnityEngine.Screen.height * 0.16f), string.Empty, this.PlayBtn))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.65f, UnityEngine.Screen.height * 0.52f, UnityEngine.Screen.width * 0.33f, UnityEngine.Screen.height * 0.16f), string.Empty, this.PlayBtn))
 			{
 				// The click follows the effects preference, not the music one; a volume scale of 2
 				// doubles the clip level.
@@ -135,7 +135,7 @@ public class Menu : UnityEngine.MonoBehaviour
 				UnityEngine.Application.LoadLevel("Car Selection");
 				AdManager.showAdMobAd();
 			}
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect((float) UnityEngine.Screen.width * 0.05f, (float) UnityEngine.Screen.height * 0.52f, (float) UnityEngine.Screen.width * 0.3f, (float) UnityEngine.Screen.height * 0.13f), string.Empty, this.texApp))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.05f, UnityEngine.Screen.height * 0.52f, UnityEngine.Screen.width * 0.3f, UnityEngine.Screen.height * 0.13f), string.Empty, this.texApp))
 			{
 				if (UnityEngine.PlayerPrefs.GetString("SoundOn") == "True")
 				{
@@ -148,7 +148,7 @@ public class Menu : UnityEngine.MonoBehaviour
 				}
 				AdManager.showAdMobAd();
 			}
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect((float) UnityEngine.Screen.width * 0.05f, (float) UnityEngine.Screen.height * 0.73f, (float) UnityEngine.Screen.width * 0.3f, (float) UnityEngine.Screen.height * 0.13f), string.Empty, this.texShare))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.05f, UnityEngine.Screen.height * 0.73f, UnityEngine.Screen.width * 0.3f, UnityEngine.Screen.height * 0.13f), string.Empty, this.texShare))
 			{
 				if (UnityEngine.PlayerPrefs.GetString("SoundOn") == "True")
 				{
@@ -163,15 +163,15 @@ public class Menu : UnityEngine.MonoBehaviour
 		}
 		else
 		{
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float) 0, (float) 0, (float) UnityEngine.Screen.width, (float) UnityEngine.Screen.height), (UnityEngine.Texture) this.texBG);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), this.texBG);
 			// The panel covers the middle 60%: on 1280x720 it spans 256,144 to 1024,576, and both
 			// buttons below sit at y=432 inside it.
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float) UnityEngine.Screen.width * 0.2f, (float) UnityEngine.Screen.height * 0.2f, (float) UnityEngine.Screen.width * 0.6f, (float) UnityEngine.Screen.height * 0.6f), this.bgQuit);
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect((float) UnityEngine.Screen.width * 0.27f, (float) UnityEngine.Screen.height * 0.3f + (float) UnityEngine.Screen.height * 0.3f, (float) UnityEngine.Screen.width * 0.13f, (float) UnityEngine.Screen.height * 0.13f), string.Empty, this.texQuit))
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(UnityEngine.Screen.width * 0.2f, UnityEngine.Screen.height * 0.2f, UnityEngine.Screen.width * 0.6f, UnityEngine.Screen.height * 0.6f), this.bgQuit);
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.27f, UnityEngine.Screen.height * 0.3f + UnityEngine.Screen.height * 0.3f, UnityEngine.Screen.width * 0.13f, UnityEngine.Screen.height * 0.13f), string.Empty, this.texQuit))
 			{
 				UnityEngine.Application.Quit();
 			}
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect((float) UnityEngine.Screen.width * 0.3f + (float) UnityEngine.Screen.width * 0.3f, (float) UnityEngine.Screen.height * 0.3f + (float) UnityEngine.Screen.height * 0.3f, (float) UnityEngine.Screen.width * 0.13f, (float) UnityEngine.Screen.height * 0.13f), string.Empty, this.texNo))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width * 0.3f + UnityEngine.Screen.width * 0.3f, UnityEngine.Screen.height * 0.3f + UnityEngine.Screen.height * 0.3f, UnityEngine.Screen.width * 0.13f, UnityEngine.Screen.height * 0.13f), string.Empty, this.texNo))
 			{
 				// Returns to the menu buttons on the next GUI pass.
 				isQuit = false;
