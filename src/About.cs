@@ -4,8 +4,6 @@
 [System.Serializable]
 public class About : UnityEngine.MonoBehaviour
 {
-	public About() {}
-
 	public virtual void Start()
 	{
 	}

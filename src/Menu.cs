@@ -43,10 +43,6 @@ public class Menu : UnityEngine.MonoBehaviour
 
 	public UnityEngine.AudioClip MenuAudio;
 
-	public Menu() {}
-
-	static Menu() {}
-
 	public virtual void Start()
 	{
 		// GetString returns an empty string for a missing key, so anything but "False", a first
